@@ -1,0 +1,77 @@
+using System.Linq;
+using System.Text;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MinecraftTools
+{
+    /// <summary>
+    /// UCConversion.xaml 的交互逻辑
+    /// </summary>
+    public partial class UCConversion : Panuon.UI.Silver.WindowX
+    {
+        public UCConversion()
+        {
+            InitializeComponent();
+        }
+
+        public static string StringToUnicode(string s)
+        {
+            char[] charbuffers = s.ToCharArray();
+            byte[] buffer;
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < charbuffers.Length; i++)
+            {
+                buffer = Encoding.Unicode.GetBytes(charbuffers[i].ToString());
+                // Encoding.Unicode is little-endian, so the high byte buffer[1] is printed first.
+                sb.Append(string.Format("\\u{0:X2}{1:X2}", buffer[1], buffer[0]));
+            }
+            return sb.ToString();
+        }
+
+        public static string UnicodeToString(string srcText)
+        {
+            string dst = "";
+            string src = srcText;
+            // Input is read in 6-character blocks. Trailing characters short of a full block are
+            // dropped, and the first two characters of each block are skipped without being
+            // checked.
+            int len = srcText.Length / 6;
+            for (int i = 0; i <= len - 1; i++)
+            {
+                string str = "";
+                str = src.Substring(0, 6).Substring(2);
+                src = src.Substring(6);
+                byte[] bytes = new byte[2];
+                // Bytes go back in little-endian order for Encoding.Unicode; a non-hex digit
+                // throws FormatException.
+                bytes[1] = byte.Parse(int.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber).ToString());
+                bytes[0] = byte.Parse(int.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber).ToString());
+                dst += Encoding.Unicode.GetString(bytes);
+            }
+            return dst;
+        }
+
+        private void 按钮_U转字_Click(object sender, RoutedEventArgs e)
+        {
+            this.输入框_U转字_字.Text = UnicodeToString(this.输入框_U转字_U.Text);
+        }
+
+        private void 按钮_字转U_Click(object sender, RoutedEventArgs e)
+        {
+            this.输入框_字转U_U.Text = StringToUnicode(this.输入框_字转U_字.Text);
+        }
+
+        private void 按钮_U转字_清空_Click(object sender, RoutedEventArgs e)
+        {
+            this.输入框_U转字_U.Text = "";
+            this.输入框_U转字_字.Text = "";
+        }
+
+        private void 按钮_字转U_清空_Click(object sender, RoutedEventArgs e)
+        {
+            this.输入框_字转U_U.Text = "";
+            this.输入框_字转U_字.Text = "";
+        }
+    }
+}
