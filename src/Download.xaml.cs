@@ -31,7 +31,7 @@ namespace MinecraftTools
 
             try
             {
-                System.Net.HttpWebRequest httpWebRequest = WebRequest.Create("https://updates.example/Tools/update.exe") as HttpWebRequest;
+                System.Net.HttpWebRequest httpWebRequest = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["UpdatePackageUrl"]) as HttpWebRequest;
 
                 System.Net.HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;   
 

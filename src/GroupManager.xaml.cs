@@ -46,7 +46,7 @@ namespace MinecraftTools
 
         private void 按钮_查看玩家是否有权限和权限来源_Click(object sender, RoutedEventArgs e)
         {
-            文本_指令生存框.Text = "/manucheckp " + 输入框_查看玩家是否有权限和权限来源_权限.Text + " " + 输入框_查看玩家是否有权限和权限来源_玩家.Text;
+            文本_指令生存框.Text = "/manucheckp " + 输入框_查看玩家是否有权限和权限来源_玩家.Text + " " + 输入框_查看玩家是否有权限和权限来源_权限.Text;
         }
 
         private void 按钮_用户组继承_Click(object sender, RoutedEventArgs e)

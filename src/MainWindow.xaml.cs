@@ -58,7 +58,7 @@ namespace MinecraftTools
                 // This process-wide setting must come before OpenRead, because .NET Framework 4.5
                 // does not enable TLS 1.2 by default.
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                System.IO.Stream MyStream = MyWebClient.OpenRead("https://tools-site.example/Tools/Index.php"); //打开网上的文件 
+                System.IO.Stream MyStream = MyWebClient.OpenRead(System.Configuration.ConfigurationManager.AppSettings["InfoPageUrl"]); //打开网上的文件 
                 System.IO.StreamReader MyStreamReader = new System.IO.StreamReader(MyStream, Encoding.UTF8);               //获取内容 
                 string 服务器信息 = MyStreamReader.ReadToEnd(); //返回读取的内容值 
 

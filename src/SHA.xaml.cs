@@ -20,7 +20,7 @@ namespace MinecraftTools
         {
             System.Security.Cryptography.SHA1 sha;
             sha = new SHA1CryptoServiceProvider();
-            ASCIIEncoding ae = new ASCIIEncoding();
+            UTF8Encoding ae = new UTF8Encoding();
             byte[] buf = ae.GetBytes(Txt);
             byte[] ret = sha.ComputeHash(buf);
             string RetValue;
