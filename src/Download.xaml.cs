@@ -29,15 +29,18 @@ namespace MinecraftTools
         {
             await Task.Delay(2000);
 
+            Stream myStream = null;
+            System.IO.Stream ReceiveStream = null;
+
             try
             {
                 System.Net.HttpWebRequest httpWebRequest = WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["UpdatePackageUrl"]) as HttpWebRequest;
 
                 System.Net.HttpWebResponse httpWebResponse = httpWebRequest.GetResponse() as HttpWebResponse;   
 
-                Stream myStream = httpWebResponse.GetResponseStream();
+                myStream = httpWebResponse.GetResponseStream();
 
-                System.IO.Stream ReceiveStream = new System.IO.FileStream("update.exe", System.IO.FileMode.Create);
+                ReceiveStream = new System.IO.FileStream("update.exe", System.IO.FileMode.Create);
 
                 byte[] bArr = new byte[1024];
 
@@ -60,7 +63,10 @@ namespace MinecraftTools
                     long DonloadSize = httpWebResponse.ContentLength / 1024;
 
                     float 下载百分比 = 0f;
-                    下载百分比 = (float)FileSize / (float)DonloadSize * 100;
+                    if (DonloadSize > 0)
+                    {
+                        下载百分比 = (float)FileSize / (float)DonloadSize * 100;
+                    }
 
                     this.Dispatcher.Invoke(new Action(delegate
                     {
@@ -107,7 +113,14 @@ namespace MinecraftTools
             }
             catch(Exception)
             {
+                ReceiveStream?.Close();
+                myStream?.Close();
 
+                this.Dispatcher.Invoke(new Action(delegate
+                {
+                    this.进度条.IsIndeterminate = false;
+                    this.标签_状态.Content = "更新失败。";
+                }));
             }
         }
     }

@@ -20,11 +20,15 @@ namespace MinecraftTools
         }
         /// <summary>
         /// Returns the text after the first 前文 up to the next 后文, e.g. "[version:v3.1]" gives
-        /// "v3.1". A value that contains 后文 is cut there, and a missing 后文 throws
+        /// "v3.1". A value that contains 后文 is cut there, and a missing 前文 or 后文 throws
         /// ArgumentOutOfRangeException.
         /// </summary>
         public static string 取中间文本(string 原文, string 前文, string 后文)
         {
+            if (原文.IndexOf(前文) < 0)
+            {
+                throw new ArgumentOutOfRangeException(nameof(前文));
+            }
             string newtext = 原文.Substring(原文.IndexOf(前文) + 前文.Length);
             string result = newtext.Substring(0, newtext.IndexOf(后文));
             return result;
@@ -61,6 +65,8 @@ namespace MinecraftTools
                 System.IO.Stream MyStream = MyWebClient.OpenRead(System.Configuration.ConfigurationManager.AppSettings["InfoPageUrl"]); //打开网上的文件 
                 System.IO.StreamReader MyStreamReader = new System.IO.StreamReader(MyStream, Encoding.UTF8);               //获取内容 
                 string 服务器信息 = MyStreamReader.ReadToEnd(); //返回读取的内容值 
+                MyStream.Close(); //关闭流对象
+                MyStreamReader.Close(); //关闭流读取对象
 
                 // An exception in here, such as a missing tag, propagates out of Invoke into the
                 // catch below, and fields already filled keep their values.
@@ -81,9 +87,6 @@ namespace MinecraftTools
                     this.文本_赞助名单.Text = 取中间文本(服务器信息, "[sponsorlist:", "]");
                     this.标签_统计.Content = 取中间文本(服务器信息, "[statistics:", "]");
                 }));
-
-                MyStream.Close(); //关闭流对象
-                MyStreamReader.Close(); //关闭流读取对象
             }
             catch (Exception)
             {

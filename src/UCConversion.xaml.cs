@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -22,8 +23,9 @@ namespace MinecraftTools
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < charbuffers.Length; i++)
             {
-                buffer = Encoding.Unicode.GetBytes(charbuffers[i].ToString());
-                // Encoding.Unicode is little-endian, so the high byte buffer[1] is printed first.
+                buffer = BitConverter.GetBytes(charbuffers[i]);
+                // The bytes of the UTF-16 code unit come little-endian, so the high byte buffer[1]
+                // is printed first; each half of a surrogate pair is printed as it is.
                 sb.Append(string.Format("\\u{0:X2}{1:X2}", buffer[1], buffer[0]));
             }
             return sb.ToString();
@@ -43,18 +45,25 @@ namespace MinecraftTools
                 str = src.Substring(0, 6).Substring(2);
                 src = src.Substring(6);
                 byte[] bytes = new byte[2];
-                // Bytes go back in little-endian order for Encoding.Unicode; a non-hex digit
-                // throws FormatException.
+                // bytes[1] is the high byte of the code unit, so the two halves of a surrogate
+                // pair join again in dst; a non-hex digit throws FormatException.
                 bytes[1] = byte.Parse(int.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber).ToString());
                 bytes[0] = byte.Parse(int.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber).ToString());
-                dst += Encoding.Unicode.GetString(bytes);
+                dst += (char)(bytes[1] << 8 | bytes[0]);
             }
             return dst;
         }
 
         private void 按钮_U转字_Click(object sender, RoutedEventArgs e)
         {
-            this.输入框_U转字_字.Text = UnicodeToString(this.输入框_U转字_U.Text);
+            try
+            {
+                this.输入框_U转字_字.Text = UnicodeToString(this.输入框_U转字_U.Text);
+            }
+            catch (FormatException)
+            {
+                this.输入框_U转字_字.Text = "格式错误，请输入 \\uXXXX 格式的文本。";
+            }
         }
 
         private void 按钮_字转U_Click(object sender, RoutedEventArgs e)
