@@ -25,11 +25,12 @@ namespace MinecraftTools
         /// </summary>
         public static string 取中间文本(string 原文, string 前文, string 后文)
         {
-            if (原文.IndexOf(前文) < 0)
+            int 前文位置 = 原文.IndexOf(前文);
+            if (前文位置 < 0)
             {
                 throw new ArgumentOutOfRangeException(nameof(前文));
             }
-            string newtext = 原文.Substring(原文.IndexOf(前文) + 前文.Length);
+            string newtext = 原文.Substring(前文位置 + 前文.Length);
             string result = newtext.Substring(0, newtext.IndexOf(后文));
             return result;
         }
