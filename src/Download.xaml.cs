@@ -44,7 +44,7 @@ namespace MinecraftTools
 
                 byte[] bArr = new byte[1024];
 
-                int size = myStream.Read(bArr, 0, (int)bArr.Length);
+                int size = myStream.Read(bArr, 0, bArr.Length);
 
                 this.Dispatcher.Invoke(new Action(delegate
                 {
@@ -60,28 +60,28 @@ namespace MinecraftTools
 
                     System.IO.FileInfo File = new System.IO.FileInfo("update.exe");
                     long FileSize = File.Length / 1024;
-                    long DonloadSize = httpWebResponse.ContentLength / 1024;
+                    long DownloadSize = httpWebResponse.ContentLength / 1024;
 
                     float 下载百分比 = 0f;
-                    if (DonloadSize > 0)
+                    if (DownloadSize > 0)
                     {
-                        下载百分比 = (float)FileSize / (float)DonloadSize * 100;
+                        下载百分比 = (float)FileSize / DownloadSize * 100;
                     }
 
                     this.Dispatcher.Invoke(new Action(delegate
                     {
-                        this.标签_更新包大小.Content = "更新包大小：" + (DonloadSize / 1024f).ToString("N") + " MB";
+                        this.标签_更新包大小.Content = "更新包大小：" + (DownloadSize / 1024f).ToString("N") + " MB";
 
                         this.下载进度.Content = "已下载：" + Convert.ToInt32(Math.Round(下载百分比)).ToString() + " %";
 
-                        this.进度条.Maximum = (int)DonloadSize;
+                        this.进度条.Maximum = DownloadSize;
 
-                        this.进度条.Value = (int)FileSize;
+                        this.进度条.Value = FileSize;
                     }));
 
                     ReceiveStream.Write(bArr, 0, size);
 
-                    size = myStream.Read(bArr, 0, (int)bArr.Length);
+                    size = myStream.Read(bArr, 0, bArr.Length);
                 }
 
                 ReceiveStream.Close();
