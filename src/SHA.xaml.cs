@@ -18,13 +18,10 @@ namespace MinecraftTools
 
         public static string SHA1(string Txt)
         {
-            System.Security.Cryptography.SHA1 sha;
-            sha = new SHA1CryptoServiceProvider();
-            UTF8Encoding ae = new UTF8Encoding();
-            byte[] buf = ae.GetBytes(Txt);
+            System.Security.Cryptography.SHA1 sha = new SHA1CryptoServiceProvider();
+            byte[] buf = Encoding.UTF8.GetBytes(Txt);
             byte[] ret = sha.ComputeHash(buf);
-            string RetValue;
-            RetValue = BitConverter.ToString(ret).Replace("-", "");
+            string RetValue = BitConverter.ToString(ret).Replace("-", "");
             return RetValue.ToLower();
         }
 
@@ -38,11 +35,10 @@ namespace MinecraftTools
 
         public static string SHA512(string Txt)
         {
-            String EnText = "";
             byte[] buf = Encoding.UTF8.GetBytes(Txt);
             SHA512CryptoServiceProvider sha = new SHA512CryptoServiceProvider();
             byte[] bytHash = sha.ComputeHash(buf);
-            EnText = BitConverter.ToString(bytHash).Replace("-", String.Empty);
+            String EnText = BitConverter.ToString(bytHash).Replace("-", String.Empty);
             return EnText.ToLower();
         }
 

@@ -41,14 +41,13 @@ namespace MinecraftTools
             int len = srcText.Length / 6;
             for (int i = 0; i <= len - 1; i++)
             {
-                string str = "";
-                str = src.Substring(0, 6).Substring(2);
+                string str = src.Substring(0, 6).Substring(2);
                 src = src.Substring(6);
                 byte[] bytes = new byte[2];
                 // bytes[1] is the high byte of the code unit, so the two halves of a surrogate
                 // pair join again in dst; a non-hex digit throws FormatException.
-                bytes[1] = byte.Parse(int.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber).ToString());
-                bytes[0] = byte.Parse(int.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber).ToString());
+                bytes[1] = byte.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                bytes[0] = byte.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
                 dst += (char)(bytes[1] << 8 | bytes[0]);
             }
             return dst;
