@@ -19,14 +19,12 @@ namespace MinecraftTools
         public static string StringToUnicode(string s)
         {
             char[] charbuffers = s.ToCharArray();
-            byte[] buffer;
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < charbuffers.Length; i++)
             {
-                buffer = BitConverter.GetBytes(charbuffers[i]);
-                // The bytes of the UTF-16 code unit come little-endian, so the high byte buffer[1]
-                // is printed first; each half of a surrogate pair is printed as it is.
-                sb.Append(string.Format("\\u{0:X2}{1:X2}", buffer[1], buffer[0]));
+                // Each UTF-16 code unit is printed as four hex digits, so each half of a surrogate
+                // pair is printed as it is.
+                sb.Append(string.Format("\\u{0:X4}", (int)charbuffers[i]));
             }
             return sb.ToString();
         }
